@@ -1,0 +1,12 @@
+namespace GooglePlayGames.BasicApi.Nearby
+{
+    /// <summary>
+    /// Success is zero, so a default-initialized field reads as Success.
+    /// </summary>
+    public enum InitializationStatus
+    {
+        Success = 0,
+        VersionUpdateRequired = 1,
+        InternalError = 2
+    }
+}
