@@ -25,6 +25,7 @@ static class Selection
 		HomeButtonScript home = Sprite ("Home", root, -1.4f, 0.8f).Add<HomeButtonScript> ();
 		home.OnTap (home.HomeButtonFunc);
 		selection.NextUI1 = Panel ("NextUI1", root, false);
+		Lung.Build (selection.NextUI1, panel);
 		selection.NextUI2 = Panel ("NextUI2", root, false);
 		selection.NextUI3 = Panel ("NextUI3", root, false);
 		selection.NextUI4 = Panel ("NextUI4", root, false);
