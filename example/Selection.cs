@@ -27,6 +27,7 @@ static class Selection
 		selection.NextUI1 = Panel ("NextUI1", root, false);
 		Lung.Build (selection.NextUI1, panel);
 		selection.NextUI2 = Panel ("NextUI2", root, false);
+		Heart.Build (selection.NextUI2, panel);
 		selection.NextUI3 = Panel ("NextUI3", root, false);
 		selection.NextUI4 = Panel ("NextUI4", root, false);
 		selection.NextUI5 = Panel ("NextUI5", root, false);
