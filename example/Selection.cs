@@ -29,6 +29,7 @@ static class Selection
 		selection.NextUI2 = Panel ("NextUI2", root, false);
 		Heart.Build (selection.NextUI2, panel);
 		selection.NextUI3 = Panel ("NextUI3", root, false);
+		Knee.Build (selection.NextUI3, panel);
 		selection.NextUI4 = Panel ("NextUI4", root, false);
 		selection.NextUI5 = Panel ("NextUI5", root, false);
 	}
