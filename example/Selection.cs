@@ -31,6 +31,7 @@ static class Selection
 		selection.NextUI3 = Panel ("NextUI3", root, false);
 		Knee.Build (selection.NextUI3, panel);
 		selection.NextUI4 = Panel ("NextUI4", root, false);
+		Ear.Build (selection.NextUI4, panel);
 		selection.NextUI5 = Panel ("NextUI5", root, false);
 	}
 

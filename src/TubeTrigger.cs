@@ -50,7 +50,7 @@ public class TubeTrigger : MonoBehaviour
 			GameObject.Find("MoveGerm2").GetComponent<UISprite>().enabled = true;
 			count++;
 			collider.tag = "Player";
-			GameObject.Find("EarSurgeryGerm1").GetComponent<TweenRotation>().enabled = false;
+			GameObject.Find("EarSurgeryGerm2").GetComponent<TweenRotation>().enabled = false;
 		}
 		if(count==2)
 		{
