@@ -33,6 +33,7 @@ static class Selection
 		selection.NextUI4 = Panel ("NextUI4", root, false);
 		Ear.Build (selection.NextUI4, panel);
 		selection.NextUI5 = Panel ("NextUI5", root, false);
+		Stomach.Build (root, selection.NextUI5);
 	}
 
 	static UIButton Icon (string name, GameObject panel, float x, System.Action pick, int number, out UISprite tick, string lockName, out UISprite padlock)
