@@ -11,10 +11,9 @@ static class Ear
 	{
 		Transform away = Make ("Away", ui, 2.5f, -1.5f).transform;
 
-		GrassScissorTrigger scissor = Sprite ("Scissor", ui, -1.4f, 0.8f, false, "toolsanim2_06").Add<GrassScissorTrigger> ();
+		GrassScissorTrigger scissor = Tool<GrassScissorTrigger> ("Scissor", ui, -1.4f, 0.8f, false);
 		scissor.ScissorSp = scissor.GetComponent<UISprite> ();
-		scissor.Cursor ();
-		scissor.Collide ();
+		scissor.ScissorSp.spriteName = "toolsanim2_06";
 		scissor.Target = away;
 		UISprite dummyScissor = Sprite ("DammyScissor", ui, -1.4f, 0.8f);
 		dummyScissor.Pulse ();
@@ -27,10 +26,9 @@ static class Ear
 			hair.Add<Rigidbody> ();
 		}
 
-		FlayerPicker tweezers = Sprite ("TwizerPicker", ui, -1.4f, 0.4f).Add<FlayerPicker> ();
+		FlayerPicker tweezers = Tool<FlayerPicker> ("TwizerPicker", ui, -1.4f, 0.4f);
 		tweezers.Picker = tweezers.GetComponent<UISprite> ();
 		tweezers.Pulse (false);
-		tweezers.Cursor ();
 		tweezers.OnTap (tweezers.TwizerFunc);
 		tweezers.TwizerFlyer = Sprite ("TwizerFlyer", tweezers.gameObject, 0.05f, 0f, false);
 		tweezers.TwizerFlyer2 = Sprite ("TwizerFlyer2", tweezers.gameObject, -0.05f, 0f, false);
@@ -80,10 +78,8 @@ static class Ear
 		Sprite ("DroperIndication", ui, 0.6f, -0.05f, false);
 		Sprite ("water", ui, 0.6f, -0.5f, true, "ear_shui2");
 
-		SolutionTrigger solution = Sprite ("Solution", ui, -1.4f, -0.8f).Add<SolutionTrigger> ();
-		solution.Collide ();
+		SolutionTrigger solution = Tool<SolutionTrigger> ("Solution", ui, -1.4f, -0.8f);
 		solution.Pulse (false);
-		solution.Cursor ();
 		solution.OnTap (solution.SolutionDargFunc);
 		solution.pos = away;
 		string[] woundHints = { "CirclaIndicationWound1", "CirclaIndicationWound2", "CirclaIndicationwound3", "CirclaIndicationWound4" };
@@ -96,10 +92,8 @@ static class Ear
 		foreach (string name in new[] { "GreenGerm1", "GreenGerm2", "RedGerm1", "RedGerm2" })
 			Sprite (name, ui, -0.3f, -0.75f).Tween<TweenAlpha> ();
 
-		TubeTrigger tube = Sprite ("Tube", ui, -1.4f, -1.2f).Add<TubeTrigger> ();
-		tube.Collide ();
+		TubeTrigger tube = Tool<TubeTrigger> ("Tube", ui, -1.4f, -1.2f);
 		tube.Pulse (false);
-		tube.Cursor ();
 		tube.OnTap (tube.TubeDargFunc);
 		tube.pos = away;
 		for (int n = 1; n <= 2; n++) {

@@ -14,11 +14,9 @@ static class Heart
 		Sprite ("CircalIndication2", ui, 0.3f, 0.5f, false);
 		Sprite ("CircalIndication3", ui, 0.3f, -0.2f, false);
 
-		PlassTrigger pliers = Sprite ("Plass", ui, -1.3f, 0.6f).Add<PlassTrigger> ();
+		PlassTrigger pliers = Tool<PlassTrigger> ("Plass", ui, -1.3f, 0.6f);
 		pliers.plass = pliers.GetComponent<UISprite> ();
 		pliers.Pulse ();
-		pliers.Cursor ();
-		pliers.Collide ();
 		pliers.OnTap (pliers.PlassFunc);
 		pliers.plass2 = Sprite ("Plass2", ui, -1.3f, 0.6f, false);
 		pliers.plass2.Cursor ();
@@ -27,10 +25,8 @@ static class Heart
 		pliers.PreKanta.Collide ("Bigkanta1");
 		pliers.target = away;
 
-		HolderTrigger holder = Sprite ("Holder", ui, -1.3f, 0.1f).Add<HolderTrigger> ();
+		HolderTrigger holder = Tool<HolderTrigger> ("Holder", ui, -1.3f, 0.1f);
 		holder.Holder = holder.GetComponent<UISprite> ();
-		holder.Cursor ();
-		holder.Collide ();
 		holder.OnTap (holder.PlassFunc);
 		holder.Holder2 = Sprite ("Holder2", ui, -1.3f, 0.1f, false);
 		holder.Holder2.Cursor ();
@@ -47,11 +43,9 @@ static class Heart
 
 		UISprite stitches = Sprite ("Stiches", ui, -1.3f, -0.8f);
 		stitches.Pulse (false);
-		StichesTrigger needle = Sprite ("StichNidel", ui, -1.3f, -0.8f, false).Add<StichesTrigger> ();
+		StichesTrigger needle = Tool<StichesTrigger> ("StichNidel", ui, -1.3f, -0.8f, false);
 		needle.StichNidel = needle.GetComponent<UISprite> ();
 		needle.PreStichnidel = stitches;
-		needle.Cursor ();
-		needle.Collide ();
 		needle.Tween<TweenRotation> ();
 		stitches.OnTap (needle.StichFuch);
 		needle.OpenWound = Sprite ("OpenWound", ui, 0f, -0.5f);

@@ -11,12 +11,10 @@ static class Knee
 	{
 		Transform away = Make ("Away", ui, 2.5f, 1.5f).transform;
 		Sprite ("CircalIndication", ui, -0.4f, 0.2f);
-		BonePicker picker = Sprite ("BonPicker", ui, -1.3f, 0.5f).Add<BonePicker> ();
+		BonePicker picker = Tool<BonePicker> ("BonPicker", ui, -1.3f, 0.5f);
 		picker.picker = picker.GetComponent<UISprite> ();
 		picker.Pulse (false);
 		picker.Slide (-1.3f, 0.5f);
-		picker.Cursor ();
-		picker.Collide ();
 		picker.OnTap (picker.BonPickerFunc);
 		UISprite[] held = new UISprite[4];
 		UISprite[] fragments = new UISprite[4];
@@ -40,10 +38,8 @@ static class Knee
 		UISprite dummy = Sprite ("DummyBrush", ui, -1.3f, -0.3f);
 		dummy.Pulse (false);
 		Sprite ("ArrowIndicaion", ui, -1.3f, 0f, false);
-		BrushNozel brush = Sprite ("Brush", ui, -1.3f, -0.3f, false).Add<BrushNozel> ();
+		BrushNozel brush = Tool<BrushNozel> ("Brush", ui, -1.3f, -0.3f, false);
 		brush.Brush = brush.GetComponent<UISprite> ();
-		brush.Cursor ();
-		brush.Collide ();
 		dummy.OnTap (brush.BrushNozelFunc);
 		brush.OnTap (brush.BrushLerpFunc);
 		Make ("BrushTrigger", ui, 0f, -0.4f).transform.Collide ("BrushTrigger");

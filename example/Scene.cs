@@ -91,6 +91,18 @@ static class Scene
 		return cursor;
 	}
 
+	/// <summary>
+	/// A tool that the player drags, with its script: a sprite, a collider, and a cursor that stays
+	/// off until its step.
+	/// </summary>
+	public static T Tool<T> (string name, GameObject parent, float x, float y, bool shown = true) where T : Component, new()
+	{
+		UISprite sprite = Sprite (name, parent, x, y, shown);
+		sprite.Collide ();
+		sprite.Cursor ();
+		return sprite.Add<T> ();
+	}
+
 	public static GameObject Particles (GameObject parent, bool active = false)
 	{
 		GameObject particles = Make ("Particals", parent, 0f, 0.9f, active);

@@ -30,10 +30,9 @@ static class Stomach
 		laser.Slide (0.2f, 0.2f);
 		laser.OnTap (cut.LaserFunc);
 
-		StomicSurgeryTrigger picker = Sprite ("Picker", picking, -1.3f, 0.6f).Add<StomicSurgeryTrigger> ();
-		CoinDropTriger coinTray = picker.Add<CoinDropTriger> ();
-		CaneTrigger caneTray = picker.Add<CaneTrigger> ();
-		picker.Cursor ();
+		StomicSurgeryTrigger picker = Tool<StomicSurgeryTrigger> ("Picker", picking, -1.3f, 0.6f);
+		picker.Add<CoinDropTriger> ();
+		picker.Add<CaneTrigger> ();
 		picker.Pulse ();
 		picker.OnTap (picker.PickerDargFunc);
 		Sprite ("DupicateCoin1", picker.gameObject, 0f, 0f, false);
