@@ -31,15 +31,17 @@ public static class Host
 		switch (words[0]) {
 		case "tap":
 			Engine.Frame (() => {
-				if (Find (name) != null && !UICamera.Tap (Find (name)))
+				GameObject target = Find (name);
+				if (target != null && !UICamera.Tap (target))
 					Console.WriteLine ("The tap on " + name + " does nothing");
 			});
 			Engine.Frame ();
 			break;
 		case "drag":
 			Engine.Frame (() => {
-				if (Find (name) != null)
-					UICamera.pointer = Find (name).transform.position;
+				GameObject target = Find (name);
+				if (target != null)
+					UICamera.pointer = target.transform.position;
 			});
 			Engine.Frame ();
 			break;

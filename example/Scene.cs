@@ -37,10 +37,9 @@ static class Scene
 		return component.gameObject.AddComponent<T> ();
 	}
 
-	public static BoxCollider Collide (this Component component, string tag = null, bool on = true)
+	public static BoxCollider Collide (this Component component, string tag = null)
 	{
 		BoxCollider box = component.Add<BoxCollider> ();
-		box.enabled = on;
 		if (tag != null)
 			component.tag = tag;
 		return box;
