@@ -53,7 +53,8 @@ static class Ear
 		injection.Target = away;
 		injection.Handindication = Make ("HandIndication", ui, -1.4f, 0f);
 		syringe.OnTap (injection.InjectionFunc);
-		Sprite ("CirclaIndicationInjection", ui, -0.6f, 0.2f);
+		tweezers.CirclaIndicationInjection = Make ("CirclaIndicationInjection", ui, -0.6f, 0.2f, false);
+		tweezers.CirclaIndicationInjection.AddComponent<UISprite> ();
 		Sprite ("CirclaIndicationInjection2", ui, 0f, 0.2f, false);
 		Sprite ("CirclaIndicationInjection3", ui, -0.3f, 0.2f, false);
 		System.Action[] presses = { injection.PressFunc1, injection.PressFunc2, injection.PressFunc3 };

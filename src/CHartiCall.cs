@@ -16,7 +16,7 @@ public class CHartiCall : MonoBehaviour {
 			adBool = false;
 		}else{
 			FindObjectOfType<Adds> ().ShowAdmobInterstitial ();
-			adBool = false;
+			enabled = false;
 		}
 	}
 }

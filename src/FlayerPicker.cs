@@ -13,6 +13,7 @@ public class FlayerPicker : MonoBehaviour {
     public UISprite TwizerFlyer;
     public UISprite TwizerFlyer2;
     public UISprite Picker;
+    public GameObject CirclaIndicationInjection;
 
 	// Use this for initialization
 	void Start () {
@@ -53,7 +54,7 @@ public class FlayerPicker : MonoBehaviour {
             check = true;
             GameObject.Find("Injection").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find("Injection").GetComponent<TweenScale>().enabled = true;
-            GameObject.Find("CirclaIndicationInjection").SetActive(true);
+            CirclaIndicationInjection.SetActive(true);
             Picker.GetComponent<UICursor>().enabled = false;
         }
 

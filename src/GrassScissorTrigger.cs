@@ -99,6 +99,7 @@ public class GrassScissorTrigger : MonoBehaviour
 		{
 
 			check = true;
+			StopAllCoroutines();
 			GameObject.Find("Scissor").GetComponent<UISprite>().spriteName = "toolsanim1_06";
 			GameObject.Find("Scissor").GetComponent<UICursor>().enabled = false;
 			GameObject.Find("TwizerPicker").GetComponent<TweenScale>().enabled = true;

@@ -29,6 +29,7 @@ public class StichesTrigger : MonoBehaviour {
 		// before it, which forces the order.
 		GameObject.Find("ColiderSt2").GetComponent<BoxCollider>().enabled = false;
 		GameObject.Find("ColoderSt3").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("ColoderSt4").GetComponent<BoxCollider>().enabled = false;
 		GameObject.Find("ColoderSt5").GetComponent<BoxCollider>().enabled = false;
 		GameObject.Find("ColoderSt6").GetComponent<BoxCollider>().enabled = false;
 		GameObject.Find("ColoderSt7").GetComponent<BoxCollider>().enabled = false;
@@ -94,6 +95,7 @@ public class StichesTrigger : MonoBehaviour {
 			OpenWound.fillAmount -= 0.41f;
 			CloseWound.fillAmount += 0.44f;
 			collider.GetComponent<BoxCollider>().enabled = false;
+			GameObject.Find("ColoderSt4").GetComponent<BoxCollider>().enabled = true;
 			count++;
 			collider.tag = "Player";
 
@@ -143,8 +145,9 @@ public class StichesTrigger : MonoBehaviour {
 			count++;
 			collider.tag = "Player";
 		}
-		// The count reaches 7 only once, because each stitch collider retags itself after its hit.
-		if(count == 7)
+		// The count reaches 7 only once, because each stitch collider retags itself after its hit;
+		// it stays at 7, so check keeps the finish from running again on a later trigger.
+		if(count == 7 && check == false)
 		{
 			check = true;
 			// Records this stage as completed for the menu scene to read.

@@ -52,7 +52,7 @@ public class TubeTrigger : MonoBehaviour
 			collider.tag = "Player";
 			GameObject.Find("EarSurgeryGerm2").GetComponent<TweenRotation>().enabled = false;
 		}
-		if(count==2)
+		if(count==2 && check == false)
 		{
 
 			check = true;

@@ -11,8 +11,12 @@ public class EarTests
 		for (int n = 1; n <= 3; n++)
 			Play ("drag Grass" + n, "wait 0.3");
 		Assert.Equal ("ear_mao2", Find ("Grass3").GetComponent<UISprite> ().spriteName);
+		Assert.False (Find ("Scissor").GetComponent<UICursor> ().enabled);
+		Assert.Null (Find ("CirclaIndicationInjection"));
 		Play ("tap TwizerPicker", "drag Flyer1", "drag Flyer2");
 		Assert.True (Shown ("TwizerFlyer") && Shown ("TwizerFlyer2"));
+		Assert.NotNull (Find ("CirclaIndicationInjection"));
+		Assert.False (Find ("TwizerPicker").GetComponent<UICursor> ().enabled);
 		Play ("tap Injection", "drag EarWound1", "tap InjecionDummy1", "wait 4.5", "tap Injection", "drag EarWound2", "tap InjecionDummy2", "wait 4.5");
 	}
 

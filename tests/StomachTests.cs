@@ -23,6 +23,8 @@ public class StomachTests
 		Assert.False (Shown ("water"));
 		string ending = Play ("wait 7.1");
 		Assert.Contains ("Chartboost: interstitial shown", ending);
+		Assert.Contains ("AdMob: interstitial shown", ending);
+		Assert.DoesNotContain ("interstitial", Play ("wait 1"));
 		Assert.True (Find ("EndingUI").activeInHierarchy);
 		Assert.Contains ("Loaded level 0", Play ("tap Home"));
 	}

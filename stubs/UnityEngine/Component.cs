@@ -50,6 +50,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// Drops the coroutines that this script started and that still wait; an Invoke stays.
+		/// </summary>
+		public void StopAllCoroutines ()
+		{
+			Engine.Stop (this);
+		}
+
+		/// <summary>
 		/// Calls the named method of this script after the given seconds.
 		/// </summary>
 		public void Invoke (string methodName, float time)
