@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Brush and cover step; finishing it records stage 3 and returns to the menu.
+/// Brush and cover step; finishing it records stage 3 and returns to the selection screen.
 /// </summary>
 public class BrushNozel : MonoBehaviour 
 {
@@ -86,7 +86,7 @@ public class BrushNozel : MonoBehaviour
 		GameObject.Find ("Baloon3").GetComponent<Rigidbody> ().useGravity = true;
 		GameObject.Find ("Baloon4").GetComponent<Rigidbody> ().useGravity = true;
 		// Confetti and balloons play for five seconds, then the panel fades for half a second
-		// before the menu loads.
+		// before the selection screen loads.
 		yield return new WaitForSeconds (5.0f);
 		Particals.SetActive(false);
 		check = true;

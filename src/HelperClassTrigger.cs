@@ -6,7 +6,8 @@ using UnityEngine;
 public class HelperClassTrigger : MonoBehaviour 
 {
 	/// <summary>
-	/// Set to the last completed stage: 1 after the lung, 2 after stitches, 3 after the brush.
+	/// Set to the last completed stage: 1 after the lung, 2 after stitches, 3 after the brush,
+	/// 4 after the tube.
 	/// </summary>
 	public static int Count;
 	public static int AddsCount;

@@ -114,7 +114,8 @@ public class LungSugeryScript : MonoBehaviour {
 		yield return new WaitForSeconds(5.0f);
 		check6 = true;
 		HelperClassTrigger.Count = 1;
-		// The panel starts fading in the same frame the menu loads, so the fade is not seen here.
+		// The panel starts fading in the same frame the selection screen loads, so the fade is
+		// not seen here.
 		Application.LoadLevel (1);
 		Particals.SetActive (false);
 	}

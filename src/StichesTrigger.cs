@@ -150,7 +150,7 @@ public class StichesTrigger : MonoBehaviour {
 		if(count == 7 && check == false)
 		{
 			check = true;
-			// Records this stage as completed for the menu scene to read.
+			// Records this stage as completed for the selection screen to read.
 			HelperClassTrigger.Count = 2;
 			StichNidel.GetComponent<UICursor> ().enabled = false;
 			Particals.SetActive(true);
@@ -168,7 +168,7 @@ public class StichesTrigger : MonoBehaviour {
 		yield return new WaitForSeconds (5.0f);
 		check2 = true;
 		yield return new WaitForSeconds (0.5f);
-		// Scene 1 is the menu; lines after LoadLevel still run in this frame.
+		// Level 1 is the selection screen; lines after LoadLevel still run in this frame.
 		Application.LoadLevel (1);
 		Particals.SetActive (false);
 	}
