@@ -39,7 +39,7 @@ public class GrassScissorTrigger : MonoBehaviour
 		}
 		if (check2 == true)
 		{
-			Droper.GetComponent<UISprite>().transform.position = Vector3.Lerp(Droper.transform.position, Target.position, Time.deltaTime);
+			Droper.transform.position = Vector3.Lerp(Droper.transform.position, Target.position, Time.deltaTime);
 
 		}
 	}

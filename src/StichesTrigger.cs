@@ -138,8 +138,6 @@ public class StichesTrigger : MonoBehaviour {
 		if(collider.gameObject.tag == "Stiches7")
 		{
 			// The open fill is left as it is; only the closed fill is pushed to full.
-			OpenWound3.fillAmount = OpenWound3.fillAmount;
-
 			CloseWound3.fillAmount++;
 			collider.GetComponent<BoxCollider>().enabled = false;
 			count++;
